@@ -53,13 +53,14 @@ namespace Ixlelin.UserPanel
                     // instead.
                     if (objWebOption.Text != "ZZLOOKUP_ANY_COLUMN")
                     {
+                        _XEventArgs.Data[objWebOption.Text] = objWebLookup.Text;
                         _UID02176AV.ZZPanels["UID02176A", "lookup"] = objWebLookup.Text;
                         _UID02176AV.ZZPanels["UID02176A", "column"] = objWebOption.Text;
                     }
                     else
                     {
-                        // This list is built but never passed on; only the marker string is stored
-                        // for the column.
+                        // The lookup text is matched on any of these columns; only the marker string
+                        // is stored for the column.
                         string cColumn_List = "";
                         cColumn_List += ";ZNCONDTM.UID_CODE";
                         cColumn_List += ";ZNCONDTM.CONDI_NO";
@@ -69,6 +70,7 @@ namespace Ixlelin.UserPanel
                         cColumn_List += ";ZNCONDTM.CONDT_NAME01";
                         cColumn_List += ";ZNCONDTM.WHERE_CLAUSE";
                         cColumn_List += ";ZNCONDTM.ORDER_CLAUSE";
+                        _XEventArgs.Data[cColumn_List] = objWebLookup.Text;
                         _UID02176AV.ZZPanels["UID02176A", "lookup"] = objWebLookup.Text;
                         _UID02176AV.ZZPanels["UID02176A", "column"] = "ZZLOOKUP_ANY_COLUMN";
                     }
@@ -295,6 +297,8 @@ namespace Ixlelin.UserPanel
         public override void OnInit(HttpContext objHttpContext)
         {
             _UID02176AV.OnInit(objHttpContext);
+            objWebLookup = _UID02176AV.ZZLookup;
+            objWebOption = objWebLookup.XWebOption;
             base.DbName = _UID02176AV.DbName;
             base.DbName = _UID02176AV.DbName;
             base.ZZEventArgs = _UID02176AV.ZZEventArgs;

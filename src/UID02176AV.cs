@@ -709,6 +709,12 @@ public Ixlelin.Framework.UI.WebPanels ZZPanels {
     set { objWebPanels = value; }
 }
 
+///<summary>Quick lookup of the page, holding its option box</summary>
+public Ixlelin.Framework.UI.WebLookup ZZLookup {
+    get { return objWebLookup; }
+    set { objWebLookup = value; }
+}
+
 public string DbName {
     get { return _DbName; }
     set { _DbName = value; }
