@@ -493,10 +493,10 @@ foreach(VContexts v in objZZCDF.ZZCDFS) {
     if(v.getValue("CDF_TP_CODE") == "D") {
         objWebDateBox = new WebDateBox();
     }
-    else if(v.getValue("CDF_CODE") == "L") {
+    else if(v.getValue("CDF_TP_CODE") == "L") {
         objWebDateBox = new WebCheckBox();
     }
-    else if(v.getValue("CDF_CODE") == "N") {
+    else if(v.getValue("CDF_TP_CODE") == "N") {
         objWebDateBox = new WebFloatBox();
     }
     else {
