@@ -22,8 +22,10 @@ start)
     conf="$(mktemp -d)"
     sed -e "s|@PORT@|$port|; s|@FASTCGI@|$fastcgi|; s|@SITE@|$PWD/site|; s|@TEMP@|$conf|" site/nginx.conf > "$conf/nginx.conf"
     fastcgi-mono-server4 /applications=/:"$PWD/site" /socket=tcp:127.0.0.1:$fastcgi &
-    nginx -c "$conf/nginx.conf" -g "pid $conf/nginx.pid; error_log $conf/error.log;"
-    trap 'nginx -c "$conf/nginx.conf" -g "pid $conf/nginx.pid; error_log $conf/error.log;" -s stop; kill %1' EXIT
+    host=$!
+    nginx="nginx -c $conf/nginx.conf -g \"pid $conf/nginx.pid; error_log $conf/error.log;\""
+    eval "$nginx"
+    trap 'eval "$nginx -s stop"; kill $host' EXIT
     echo "Open http://127.0.0.1:$port/UID02176A.aspx?ZZLiveBlock=ADMIN"
     wait
     ;;
