@@ -224,13 +224,11 @@ namespace Ixlelin.Framework.Util
 
         public object this[string name]
         {
-            get { return _Row[name]; }
             set { _Row[name] = value; }
         }
 
         public string PK_DATA
         {
-            get { return (string)_Row["PK_DATA"]; }
             set { _Row["PK_DATA"] = value; }
         }
 
