@@ -293,7 +293,7 @@ namespace Ixlelin.UserPanel
 			
 			QueryRows qrows = new QueryRows(this.Trans);
 			qrows.CommandText = qlite.SQLStatement;
-            qrows.Top = 10;
+            qrows.Top = objEventArgs.Top;
 			
 			qrows.Open();
 
@@ -617,6 +617,7 @@ namespace Ixlelin.UserPanel
     		objRetrieveEntity = new CriteriaRetrieve(typeof(ZNCONDTMEntity));
             objCondition = objRetrieveEntity.NewCondition();
             objCondition.Equals("CONDI_NO", _Entity.CONDI_NO);
+            _DataPermission.TABLE_NAME = "ZNCONDTM";
             _DataPermission.UpdateCondition(objCondition);
             EntityObject objEntity = this.Trans.RetrieveEntity(objRetrieveEntity);
            	if (objEntity != null)

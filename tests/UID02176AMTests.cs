@@ -113,11 +113,13 @@ namespace UID02176A.Tests
             XEventArgs args = new XEventArgs { Top = 10 };
             args.Data["ColumnName1"] = "CONDT_NAME01";
             args.Data["Value1"] = "Closed invoices";
-            UID02176AE result = Model().Search(args, new UID02176AE());
+            UID02176AM model = Model();
+            UID02176AE result = model.Search(args, new UID02176AE());
 
             var row = Assert.Single(result.Wxf.Rows);
             Assert.Equal("Closed invoices", row["CONDT_NAME01"]);
             Assert.Equal("CONDI_NO=000000000002", Encoding.UTF8.GetString(Convert.FromBase64String((string)row["PK_DATA"])));
+            Assert.Single(model.Search(new XEventArgs { Top = 1 }, new UID02176AE()).Wxf.Rows);
         }
 
         [Fact]
