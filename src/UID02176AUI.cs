@@ -45,8 +45,8 @@ namespace Ixlelin.UserPanel
 
             if (cDefined_Code == "LOOKUP")
             {
-                // An empty option means no column was chosen, so the lookup text is stored as both
-                // the search value and the column.
+                // An empty option means no column was chosen, so only the lookup text is stored and
+                // the column stays empty.
                 if (objWebOption.Text != "")
                 {
                     // A named column is stored as is; the any-column marker takes the branch below
@@ -78,7 +78,7 @@ namespace Ixlelin.UserPanel
                 else
                 {
                     _UID02176AV.ZZPanels["UID02176A", "lookup"] = objWebLookup.Text;
-                    _UID02176AV.ZZPanels["UID02176A", "column"] = objWebLookup.Text;
+                    _UID02176AV.ZZPanels["UID02176A", "column"] = objWebOption.Text;
                 }
             }
             else if (cDefined_Code == "PICKUP")
@@ -275,6 +275,7 @@ namespace Ixlelin.UserPanel
             }
             catch (System.Exception emEmail)
             {
+                _UID02176AV.Exceptions.Add(new LogisticException("UID02176A", "SystemError", ""));
                 ZZTrace.Error(ZFILE_NAME, emEmail);
 
                 try

@@ -34,6 +34,9 @@ namespace UID02176A.Tests
             Assert.Equal("000000000001", Shown(page));
             Assert.Contains(Field("ZZVIEW_STATUS_CODE", "VIEW"), page);
             Assert.Equal("Open orders", Sql("SELECT CONDT_NAME01 FROM ZNCONDTM WHERE CONDI_NO = '000000000001'"));
+
+            Sql("DROP TABLE ZZKEYTM");
+            Assert.Contains("UID02176A SystemError", Page("ZZEventArgs=SAVE&ZZEventStatus=VIEW&ZZVIEW_STATUS_CODE=ADDNEW&Txt_ZNCONDTM_CONDT_NAME01=Late+orders&" + Record));
         }
 
         [Fact]
@@ -134,6 +137,7 @@ namespace UID02176A.Tests
             Assert.Equal("000000000002", Shown(Page(Lookup + "INVOICES")));
             Assert.Equal("000000000002", Shown(Page(Lookup + "invoices&Txt_Quick_Field=ZNCONDTM.CONDT_NAME01")));
             Assert.Equal("000000000001", Shown(Page(Lookup + "nowhere")));
+            Assert.Contains(Field("ZZPanel.UID02176A.column", ""), Page(Lookup + "invoices&Txt_Quick_Field="));
         }
 
         [Fact]
