@@ -704,10 +704,10 @@ namespace Ixlelin.UserPanel
 		/// <summary>
         /// UID02176A 모듈의 사용자 정의 함수
         /// </summary>
-        /// <param name="cMethod">사용자 정의 이벤트 정보</param>
+        /// <param name="objEventArgs">사용자 정의 이벤트 정보</param>
         /// <param name="_Entity">UID02176A 모듈의 Entity</param>
         /// <returns>UID02176A 모듈의 Entity</returns>
-        public UID02176AE UserDefine(XEventArgs cMethod, UID02176AE _Entity)
+        public UID02176AE UserDefine(XEventArgs objEventArgs, UID02176AE _Entity)
         {
 				return _Entity;				
         }

@@ -273,10 +273,10 @@ namespace Ixlelin.UserPanel
                     ZZTrace.Error(ZFILE_NAME, ex);
                 }
             }
-            catch (System.Exception emEmail)
+            catch (System.Exception objException)
             {
                 _UID02176AV.Exceptions.Add(new LogisticException("UID02176A", "SystemError", ""));
-                ZZTrace.Error(ZFILE_NAME, emEmail);
+                ZZTrace.Error(ZFILE_NAME, objException);
 
                 try
                 {
@@ -300,7 +300,6 @@ namespace Ixlelin.UserPanel
             _UID02176AV.OnInit(objHttpContext);
             objWebLookup = _UID02176AV.ZZLookup;
             objWebOption = objWebLookup.XWebOption;
-            base.DbName = _UID02176AV.DbName;
             base.DbName = _UID02176AV.DbName;
             base.ZZEventArgs = _UID02176AV.ZZEventArgs;
             base.ZZVIEW_STATUS_CODE = _UID02176AV.ZZVIEW_STATUS_CODE;

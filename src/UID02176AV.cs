@@ -485,53 +485,53 @@ oXForm.AddObject(objZNCONDTM_ACTIVE_BIT);
 // Custom fields for this screen are read here and added after the fixed fields.
 objZZCDF.Process();
 
-AComponent objWebDateBox;
+AComponent objCDFComponent;
 // For each custom field a control type is picked, D for a date box, L for a check box, N for a
 // float box, any other for a text box.
 foreach(VContexts v in objZZCDF.ZZCDFS) {
 
     if(v.getValue("CDF_TP_CODE") == "D") {
-        objWebDateBox = new WebDateBox();
+        objCDFComponent = new WebDateBox();
     }
     else if(v.getValue("CDF_TP_CODE") == "L") {
-        objWebDateBox = new WebCheckBox();
+        objCDFComponent = new WebCheckBox();
     }
     else if(v.getValue("CDF_TP_CODE") == "N") {
-        objWebDateBox = new WebFloatBox();
+        objCDFComponent = new WebFloatBox();
     }
     else {
-        objWebDateBox = new WebTextBox();
+        objCDFComponent = new WebTextBox();
     }
 
         // The control name is Txt_CDF_ plus the field code, so codes must be unique within the
         // screen.
-        objWebDateBox.Name               = "Txt_CDF_"+v.getValue("CDF_CODE");
-        objWebDateBox.Length             = (int)v.getInteger("CDF_LENGTH");
-        objWebDateBox.Height             = 1;
-        objWebDateBox.Decimal_Point      = (int)v.getInteger("DECIMAL_POINT");
-        objWebDateBox.STATUS_CODE        = v.getValue("STATUS_CODE");
+        objCDFComponent.Name               = "Txt_CDF_"+v.getValue("CDF_CODE");
+        objCDFComponent.Length             = v.getInteger("CDF_LENGTH");
+        objCDFComponent.Height             = 1;
+        objCDFComponent.Decimal_Point      = v.getInteger("DECIMAL_POINT");
+        objCDFComponent.STATUS_CODE        = v.getValue("STATUS_CODE");
         // A field is compulsory exactly when its column is not nullable.
-        objWebDateBox.Compulsory         = !v.getBoolean("COLUMN_NULLABLE");
+        objCDFComponent.Compulsory         = !v.getBoolean("COLUMN_NULLABLE");
         // A LABEL_ID gives a translated caption; with an empty LABEL_ID the stored CDF_NAME01 is
         // shown.
         if(v.getValue("LABEL_ID") != "") {
-            objWebDateBox.Caption            = _Captions.Caption(UID_CODE, v.getValue("LABEL_ID"));
+            objCDFComponent.Caption            = _Captions.Caption(UID_CODE, v.getValue("LABEL_ID"));
         }
         else {
-            objWebDateBox.Caption            = v.getValue("CDF_NAME01");
+            objCDFComponent.Caption            = v.getValue("CDF_NAME01");
         }
-        objWebDateBox.COLSPAN            = 1;
-        objWebDateBox.ROWSPAN            = 1;
+        objCDFComponent.COLSPAN            = 1;
+        objCDFComponent.ROWSPAN            = 1;
         // The ORDINAL value places the custom field among the fixed fields; for example 108000
         // falls between the name at 107000 and the where clause at 111000.
-        objWebDateBox.Index              = v.getInteger("ORDINAL");
-        objWebDateBox.NEW_LINE           = true;
-        objWebDateBox.NEW_CELL           = true;
-        objWebDateBox.LINE_REVEAL        = false;
+        objCDFComponent.Index              = v.getInteger("ORDINAL");
+        objCDFComponent.NEW_LINE           = true;
+        objCDFComponent.NEW_CELL           = true;
+        objCDFComponent.LINE_REVEAL        = false;
 
     // Each custom control is kept in _ZZCDFElect as well as on the form.
-    _ZZCDFElect.Add(objWebDateBox);
-    oXForm.AddObject(objWebDateBox);
+    _ZZCDFElect.Add(objCDFComponent);
+    oXForm.AddObject(objCDFComponent);
 }
 
 // Security codes, the right, stage and audit stamps are only shown to a user who holds the
@@ -598,8 +598,6 @@ objZNCONDTM_XUID_CODE.Caption = _Captions.Caption(UID_CODE, "lbl_XUID_CODE");
 // The screen code shown is the fixed text UID02176A.
 objZNCONDTM_XUID_CODE.Text = "UID02176A";
 oXForm.AuthObject(objZNCONDTM_XUID_CODE);
-
-string lbl_XUID_CODE = _Captions.Caption(UID_CODE, "lbl_XUID_CODE");
 
 // Dependencies are loaded after all fields exist, then handed to the form.
 oXDepend.Process();
